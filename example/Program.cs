@@ -18,7 +18,7 @@ public static class Program
         new GameObject("Scene changer").AddComponent<ChangeSceneScript>();
     }
 
-    // Runs frames, then finds the oldest object of a name.
+    // Runs frames, then finds the oldest of a name.
     public static Transform Run(int frames, string name)
     {
         while (frames-- > 0)

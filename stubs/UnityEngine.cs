@@ -85,7 +85,7 @@ public class GameObject
 
     public static void Frame()
     {
-        // A script stops with its object, within the frame too.
+        // A destroyed object stops at once.
         foreach (var script in scene.ToArray().Where(scene.Contains).SelectMany(o => o.components))
         {
             if (started.Add(script))
@@ -105,7 +105,7 @@ public class GameObject
         touching = now;
     }
 
-    // Messages are called by name, private ones too.
+    // The scripts' messages are private.
     static void Send(Component script, string message, params object[] args) =>
         script.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(script, args);
 }
