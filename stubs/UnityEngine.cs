@@ -85,7 +85,7 @@ public class GameObject
 
     public static void Frame()
     {
-        // A destroyed object stops at once.
+        // Skips objects destroyed this frame.
         foreach (var script in scene.ToArray().Where(scene.Contains).SelectMany(o => o.components))
         {
             if (started.Add(script))
